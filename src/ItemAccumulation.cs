@@ -72,15 +72,15 @@ namespace EQ_Item
         {
             // Negative amounts are ignored and report no overflow.
             if (n < 0) return 0;
-            // With the default cap of Int32.MaxValue, this addition can wrap to a negative number
-            // in an unchecked context instead of overflowing past the cap.
-            Quantity += n;
-            if(Quantity > MaxQuantity)
+            // The sum is taken as a long so that it cannot wrap past Int32.MaxValue.
+            long total = (long)Quantity + n;
+            if(total > MaxQuantity)
             {
-                int result = Quantity - MaxQuantity;
+                int result = (int)(total - MaxQuantity);
                 Quantity = MaxQuantity;
                 return result;
             }
+            Quantity = (int)total;
             return 0;
         }
         /// <summary>
